@@ -82,11 +82,11 @@ namespace MvcApplication1.Models
             {
                 if (!item.ShipmentDate.HasValue)
                 {
-                    info.PendingOrderImages.Add("/Images/" + item.ImageFolder + "/" + item.Id + ".png");
+                    info.PendingOrderImages.Add("/Images/" + item.ImageFolder + "/" + item.ImageId + ".png");
                 }
                 else
                 {
-                    info.ShippedOrderImages.Add("/Images/" + item.ImageFolder + "/" + item.Id + ".png");
+                    info.ShippedOrderImages.Add("/Images/" + item.ImageFolder + "/" + item.ImageId + ".png");
                 }
 
             }

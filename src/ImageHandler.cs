@@ -29,7 +29,7 @@ namespace MvcApplication1.Models
         {
             DatabaseEntities d = new DatabaseEntities();
 
-            var f = d.ratings.Where(x => x.ImageId == id&&x.UserName.Equals(username));
+            var f = d.ratings.Where(x => x.ImageId == id);
 
             double score = 0;
             int count = 0;
