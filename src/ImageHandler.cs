@@ -93,7 +93,7 @@ namespace MvcApplication1.Models
 
             d.SaveChanges();
 
-            int id = d.images.Select(x => x.Id).Max();
+            int id = i.Id;
 
             return id;
         }
