@@ -11,9 +11,9 @@ namespace MvcApplication1.Models
             o.NoOfItems = quantity;
             o.OrderDate = DateTime.Now;
             o.UserName = username;
-            string[] tmp=img.Split('/');
-            string tmp1 = tmp[tmp.Length-1];
-            o.ImageId = Convert.ToInt32(tmp1.Split('.')[0]);
+            string[] parts=img.Split('/');
+            string fileName = parts[parts.Length-1];
+            o.ImageId = Convert.ToInt32(fileName.Split('.')[0]);
             o.ImageFolder = img.Split('/')[2];
 
             DatabaseEntities d = new DatabaseEntities { orders = { o } };
