@@ -93,9 +93,7 @@ namespace MvcApplication1.Models
 
             d.SaveChanges();
 
-            int id = i.Id;
-
-            return id;
+            return i.Id;
         }
 
     }
